@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace repoTmp
+{
+    public partial class Form1 : Form
+    {
+        public Form1()
+        {
+            InitializeComponent();
+            button1.Text = "Create next revission 1";
+            if (System.IO.File.Exists(Application.StartupPath + @"\root.txt"))
+            {
+                string[] tmpf = System.IO.File.ReadAllLines(Application.StartupPath + @"\root.txt");
+                button1.Text = "Create next revission "+
+                               System.Convert.ToString(
+                                   Convert.ToUInt16(
+                                       tmpf.Last<string>().Replace("rewizja ", "")) + 1);
+
+                }
+            {
+                string currentPath = Application.StartupPath;
+                int i = 1;
+                // Each treeN sits inside the previous one. The loop stops at the first missing
+                // level, so i-1 is that level's number. For example, if tree1\tree2 exists, the
+                // path ends at tree3 and i is 4.
+                while (System.IO.Directory.Exists(currentPath))
+                {
+                    currentPath = currentPath + @"\tree" + System.Convert.ToString(i++);
+                }
+                button2.Text = "Create tree " + System.Convert.ToString(i - 1);
+            }
+
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            string currentPath = Application.StartupPath;
+            System.IO.DirectoryInfo currentDir = new System.IO.DirectoryInfo(currentPath);
+            // A new log is seeded with "rewizja 0", so the first click produces revision 1.
+            if (!System.IO.File.Exists(currentPath + @"\root.txt"))
+                   System.IO.File.WriteAllText(currentPath + @"\root.txt",  "rewizja 0");
+            string[] tmpf = System.IO.File.ReadAllLines(currentPath + @"\root.txt");
+            string tmps = tmpf.Last<string>();
+            // Only the last line of root.txt is parsed. It must read "rewizja N", or the
+            // conversion throws before anything is written.
+            Int16 k = Convert.ToInt16(tmps.Replace("rewizja ", ""));
+            int l = k + 1;
+            List<string> tmpl = tmpf.ToList<string>();
+            tmpl.Add("rewizja " + l.ToString());
+            tmpf = tmpl.ToArray();
+            System.IO.File.WriteAllLines(currentPath + @"\root.txt",tmpf);
+            for (int i = 1; i <= l; i++)
+            {
+                string tmpPath = currentPath +  @"\" + i.ToString()+ @"\";
+                if (!System.IO.Directory.Exists(tmpPath))            
+                    System.IO.Directory.CreateDirectory(tmpPath);
+                // Folder i holds files i..l. Each existing earlier file j gets the new revision
+                // line appended. For example, with l=3, folder 1 updates 1.txt and 2.txt, while
+                // folder 3 receives only 3.txt.
+                for (int j = i; j < l; j++)
+                {
+                    if (System.IO.File.Exists(tmpPath + j.ToString() + ".txt"))
+                    {
+                        string[] tmpf2 = System.IO.File.ReadAllLines(tmpPath + j.ToString() + ".txt");
+                        List<string> tmpl2 = tmpf2.ToList<string>();
+                        tmpl2.Add("rewizja " + l.ToString());
+                        tmpf2 = tmpl2.ToArray();
+                        System.IO.File.WriteAllLines(tmpPath + j.ToString() + ".txt", tmpf2);
+
+                    }
+                }
+                // This writes the newest file l.txt fresh in every folder 1..l, replacing any
+                // existing content.
+                System.IO.File.WriteAllText(tmpPath + l.ToString() + ".txt", "rewizja " + l.ToString());
+
+            }
+            button1.Text = "Create next revission "+
+                System.Convert.ToString(l+1);
+
+
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            string currentPath = Application.StartupPath;
+            int i = 1;
+            while(System.IO.Directory.Exists(currentPath))
+            {
+                currentPath = currentPath + @"\tree"+System.Convert.ToString(i++);
+            }
+            System.IO.Directory.CreateDirectory(currentPath);
+            // The file inside the new folder is named and filled with its own level number.
+            System.IO.File.WriteAllText(currentPath +@"\"+ System.Convert.ToString(i-1) + ".txt", System.Convert.ToString(i-1));
+            // After creation, i is the next level to be made.
+            button2.Text = "Create tree " + System.Convert.ToString(i);
+        }
+    }
+}
