@@ -17,7 +17,7 @@ namespace repoTmp
                 button1.Text = "Create next revission "+
                                System.Convert.ToString(
                                    Convert.ToUInt16(
-                                       tmpf.Last<string>().Replace("rewizja ", "")) + 1);
+                                       tmpf.Last().Replace("rewizja ", "")) + 1);
 
                 }
             {
@@ -38,20 +38,17 @@ namespace repoTmp
         private void button1_Click(object sender, EventArgs e)
         {
             string currentPath = Application.StartupPath;
-            System.IO.DirectoryInfo currentDir = new System.IO.DirectoryInfo(currentPath);
             // A new log is seeded with "rewizja 0", so the first click produces revision 1.
             if (!System.IO.File.Exists(currentPath + @"\root.txt"))
                    System.IO.File.WriteAllText(currentPath + @"\root.txt",  "rewizja 0");
             string[] tmpf = System.IO.File.ReadAllLines(currentPath + @"\root.txt");
-            string tmps = tmpf.Last<string>();
             // Only the last line of root.txt is parsed. It must read "rewizja N", or the
             // conversion throws before anything is written.
-            Int16 k = Convert.ToInt16(tmps.Replace("rewizja ", ""));
+            Int16 k = Convert.ToInt16(tmpf.Last().Replace("rewizja ", ""));
             int l = k + 1;
-            List<string> tmpl = tmpf.ToList<string>();
+            List<string> tmpl = tmpf.ToList();
             tmpl.Add("rewizja " + l.ToString());
-            tmpf = tmpl.ToArray();
-            System.IO.File.WriteAllLines(currentPath + @"\root.txt",tmpf);
+            System.IO.File.WriteAllLines(currentPath + @"\root.txt", tmpl);
             for (int i = 1; i <= l; i++)
             {
                 string tmpPath = currentPath +  @"\" + i.ToString()+ @"\";
@@ -65,10 +62,9 @@ namespace repoTmp
                     if (System.IO.File.Exists(tmpPath + j.ToString() + ".txt"))
                     {
                         string[] tmpf2 = System.IO.File.ReadAllLines(tmpPath + j.ToString() + ".txt");
-                        List<string> tmpl2 = tmpf2.ToList<string>();
+                        List<string> tmpl2 = tmpf2.ToList();
                         tmpl2.Add("rewizja " + l.ToString());
-                        tmpf2 = tmpl2.ToArray();
-                        System.IO.File.WriteAllLines(tmpPath + j.ToString() + ".txt", tmpf2);
+                        System.IO.File.WriteAllLines(tmpPath + j.ToString() + ".txt", tmpl2);
 
                     }
                 }
