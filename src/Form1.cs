@@ -13,11 +13,11 @@ namespace repoTmp
             button1.Text = "Create next revission 1";
             if (System.IO.File.Exists(Application.StartupPath + @"\root.txt"))
             {
-                string[] tmpf = System.IO.File.ReadAllLines(Application.StartupPath + @"\root.txt");
+                string[] rootLines = System.IO.File.ReadAllLines(Application.StartupPath + @"\root.txt");
                 button1.Text = "Create next revission "+
                                System.Convert.ToString(
                                    Convert.ToUInt16(
-                                       tmpf.Last().Replace("rewizja ", "")) + 1);
+                                       rootLines.Last().Replace("rewizja ", "")) + 1);
 
                 }
             {
@@ -41,40 +41,40 @@ namespace repoTmp
             // A new log is seeded with "rewizja 0", so the first click produces revision 1.
             if (!System.IO.File.Exists(currentPath + @"\root.txt"))
                    System.IO.File.WriteAllText(currentPath + @"\root.txt",  "rewizja 0");
-            string[] tmpf = System.IO.File.ReadAllLines(currentPath + @"\root.txt");
+            string[] rootLines = System.IO.File.ReadAllLines(currentPath + @"\root.txt");
             // Only the last line of root.txt is parsed. It must read "rewizja N", or the
             // conversion throws before anything is written.
-            Int16 k = Convert.ToInt16(tmpf.Last().Replace("rewizja ", ""));
-            int l = k + 1;
-            List<string> tmpl = tmpf.ToList();
-            tmpl.Add("rewizja " + l.ToString());
-            System.IO.File.WriteAllLines(currentPath + @"\root.txt", tmpl);
-            for (int i = 1; i <= l; i++)
+            Int16 lastRevision = Convert.ToInt16(rootLines.Last().Replace("rewizja ", ""));
+            int revision = lastRevision + 1;
+            List<string> newRootLines = rootLines.ToList();
+            newRootLines.Add("rewizja " + revision.ToString());
+            System.IO.File.WriteAllLines(currentPath + @"\root.txt", newRootLines);
+            for (int i = 1; i <= revision; i++)
             {
-                string tmpPath = currentPath +  @"\" + i.ToString()+ @"\";
-                if (!System.IO.Directory.Exists(tmpPath))            
-                    System.IO.Directory.CreateDirectory(tmpPath);
-                // Folder i holds files i..l. Each existing earlier file j gets the new revision
-                // line appended. For example, with l=3, folder 1 updates 1.txt and 2.txt, while
+                string folderPath = currentPath +  @"\" + i.ToString()+ @"\";
+                if (!System.IO.Directory.Exists(folderPath))            
+                    System.IO.Directory.CreateDirectory(folderPath);
+                // Folder i holds files i..revision. Each existing earlier file j gets the new revision
+                // line appended. For example, with revision 3, folder 1 updates 1.txt and 2.txt, while
                 // folder 3 receives only 3.txt.
-                for (int j = i; j < l; j++)
+                for (int j = i; j < revision; j++)
                 {
-                    if (System.IO.File.Exists(tmpPath + j.ToString() + ".txt"))
+                    if (System.IO.File.Exists(folderPath + j.ToString() + ".txt"))
                     {
-                        string[] tmpf2 = System.IO.File.ReadAllLines(tmpPath + j.ToString() + ".txt");
-                        List<string> tmpl2 = tmpf2.ToList();
-                        tmpl2.Add("rewizja " + l.ToString());
-                        System.IO.File.WriteAllLines(tmpPath + j.ToString() + ".txt", tmpl2);
+                        string[] fileLines = System.IO.File.ReadAllLines(folderPath + j.ToString() + ".txt");
+                        List<string> newFileLines = fileLines.ToList();
+                        newFileLines.Add("rewizja " + revision.ToString());
+                        System.IO.File.WriteAllLines(folderPath + j.ToString() + ".txt", newFileLines);
 
                     }
                 }
-                // This writes the newest file l.txt fresh in every folder 1..l, replacing any
+                // This writes the newest file (revision).txt fresh in every folder 1..revision, replacing any
                 // existing content.
-                System.IO.File.WriteAllText(tmpPath + l.ToString() + ".txt", "rewizja " + l.ToString());
+                System.IO.File.WriteAllText(folderPath + revision.ToString() + ".txt", "rewizja " + revision.ToString());
 
             }
             button1.Text = "Create next revission "+
-                System.Convert.ToString(l+1);
+                System.Convert.ToString(revision+1);
 
 
         }
