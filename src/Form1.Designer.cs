@@ -8,8 +8,11 @@ namespace repoTmp
     {
         private System.ComponentModel.IContainer components = null;
         protected override void Dispose(bool disposing)
-        {if ((disposing && (components != null)))
-            {components.Dispose();}
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
             base.Dispose(disposing);
         }
         private void InitializeComponent()

@@ -19,7 +19,7 @@ namespace repoTmp
                                    Convert.ToUInt16(
                                        rootLines.Last().Replace("rewizja ", "")) + 1);
 
-                }
+            }
             {
                 string currentPath = Application.StartupPath;
                 int i = 1;
